@@ -17,7 +17,7 @@ internal class Program {
 		return true;
 	}
 	private void ParsePage(string text) {
-		string[] words = text.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+		string[] words = text.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
 		foreach (string word in words) {
 			if (!IsWord(word))
 				continue;
